@@ -1,0 +1,312 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Clippy.Tests
+{
+    public class OptionsTests : IDisposable
+    {
+        // Under the home folder, where Mono's folder dialog can find it.
+        private readonly String folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.GetRandomFileName());
+        private Properties.Settings settings = Properties.Settings.Default;
+
+        public OptionsTests()
+        {
+            Directory.CreateDirectory(folder);
+            settings.ItemsMax = 10;
+            settings.appearanceUseColour = true;
+            settings.appearanceColour = Color.White;
+            settings.appearanceColourHighlight = Color.Black;
+            settings.appearanceImage = String.Empty;
+            settings.imageAutoSave = false;
+            settings.imageSaveTo = String.Empty;
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        /// <summary>Opens the dialog as the start does and runs act once it is shown; act must close it.</summary>
+        private static formOption Show(Action<formOption> act)
+        {
+            formOption form = new formOption();
+            form.Shown += (sender, e) => act(form);
+            form.ShowDialog();
+            return form;
+        }
+
+        private static T Find<T>(Control parent, String name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        private static T[] Children<T>(Form dialog) where T : Control
+        {
+            List<T> found = new List<T>();
+            foreach (Control control in dialog.Controls)
+            {
+                if (control is T)
+                {
+                    found.Add((T)control);
+                }
+            }
+            return found.ToArray();
+        }
+
+        private static Button Button(Form dialog, String text)
+        {
+            return Array.Find(Children<Button>(dialog), button => button.Text == text);
+        }
+
+        /// <summary>Answers the next dialog titled title, from a timer, as a person would.</summary>
+        private static void Answer(String title, Action<Form> act)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.Text == title && open.Visible)
+                    {
+                        timer.Dispose();
+                        act(open);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        private static void PickColour(Color colour)
+        {
+            Answer("Color", dialog =>
+            {
+                // Red, green and blue are the boxes of the right-hand column, top to bottom.
+                TextBox[] boxes = Array.FindAll(Children<TextBox>(dialog), box => box.Left > 400);
+                boxes[0].Text = colour.R.ToString();
+                boxes[1].Text = colour.G.ToString();
+                boxes[2].Text = colour.B.ToString();
+                Button(dialog, "OK").PerformClick();
+            });
+        }
+
+        private static void PickFile(String path)
+        {
+            Answer("Open", dialog =>
+            {
+                Array.Find(Children<ComboBox>(dialog), box => box.Top < 340).Text = path;
+                Button(dialog, "Open").PerformClick();
+            });
+        }
+
+        private String Picture(String name, params Color[] columns)
+        {
+            String path = Path.Combine(folder, name);
+            using (Bitmap bitmap = new Bitmap(columns.Length, 2))
+            {
+                for (Int32 x = 0; x < columns.Length; x++)
+                {
+                    bitmap.SetPixel(x, 0, columns[x]);
+                    bitmap.SetPixel(x, 1, columns[x]);
+                }
+                bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            return path;
+        }
+
+        [Fact]
+        public void OpenShowsStoredSettings()
+        {
+            settings.ItemsMax = 7;
+            settings.appearanceColour = Color.Red;
+            settings.imageAutoSave = true;
+            settings.imageSaveTo = folder;
+            formOption form = Show(f => Find<Button>(f, "Cancel").PerformClick());
+            Assert.Equal(7, Find<NumericUpDown>(form, "optionsLimit").Value);
+            Assert.True(Find<RadioButton>(form, "appearanceColour").Checked);
+            Assert.Equal(Color.Red, Find<Button>(form, "appearanceView").BackColor);
+            Assert.True(Find<CheckBox>(form, "advancedSave").Checked);
+            Assert.Equal(folder, Find<Button>(form, "advancedSavePath").Text);
+            Assert.True(Find<Button>(form, "advancedSavePath").Enabled);
+
+            settings.appearanceUseColour = false;
+            settings.appearanceImage = Picture("stored.png", Color.Blue);
+            settings.imageAutoSave = false;
+            form = Show(f => Find<Button>(f, "Cancel").PerformClick());
+            Assert.True(Find<RadioButton>(form, "appearanceImage").Checked);
+            Assert.NotNull(Find<Button>(form, "appearanceView").BackgroundImage);
+            Assert.False(Find<Button>(form, "advancedSavePath").Enabled);
+        }
+
+        [Fact]
+        public void StartPrintsWhetherSaveChangedTheItemLimit()
+        {
+            TextWriter console = Console.Out;
+            StringWriter output = new StringWriter();
+            Console.SetOut(output);
+            try
+            {
+                Answer("Options", f =>
+                {
+                    Find<NumericUpDown>(f, "optionsLimit").Value = 12;
+                    Assert.Equal(12, settings.ItemsMax);
+                    Find<Button>(f, "Save").PerformClick();
+                });
+                typeof(formOption).Assembly.EntryPoint.Invoke(null, null);
+                Answer("Options", f => Find<Button>(f, "Save").PerformClick());
+                typeof(formOption).Assembly.EntryPoint.Invoke(null, null);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.Equal("Item limit changed: True, limit: 12" + Environment.NewLine + "Item limit changed: False, limit: 12" + Environment.NewLine, output.ToString());
+        }
+
+        [Fact(Skip = "in progress")]
+        public void ColourIsStoredAndPaintedWithHighlightByLuminance()
+        {
+            Show(f =>
+            {
+                PickColour(Color.FromArgb(149, 149, 149));
+                Find<Button>(f, "appearanceView").PerformClick();
+                Assert.Equal(Color.FromArgb(149, 149, 149), settings.appearanceColour);
+                Assert.Equal(settings.appearanceColour, Find<Button>(f, "appearanceView").BackColor);
+                Assert.Equal(Color.White, settings.appearanceColourHighlight);
+                PickColour(Color.FromArgb(151, 151, 151));
+                Find<Button>(f, "appearanceView").PerformClick();
+                Assert.Equal(Color.Black, settings.appearanceColourHighlight);
+                Find<Button>(f, "Save").PerformClick();
+            });
+        }
+
+        [Fact(Skip = "in progress")]
+        public void ImageIsAskedForShownAndStoredWithHighlightByMeanLuminance()
+        {
+            // Half black, half white averages 127.5, under 130: dark.
+            String dark = Picture("dark.png", Color.Black, Color.White);
+            String light = Picture("light.png", Color.FromArgb(131, 131, 131));
+            Show(f =>
+            {
+                PickFile(dark);
+                Find<RadioButton>(f, "appearanceImage").PerformClick();
+                Assert.NotNull(Find<Button>(f, "appearanceView").BackgroundImage);
+                Assert.Equal(dark, settings.appearanceImage);
+                Assert.False(settings.appearanceUseColour);
+                Assert.Equal(Color.White, settings.appearanceColourHighlight);
+                PickFile(light);
+                Find<Button>(f, "appearanceView").PerformClick();
+                Assert.Equal(light, settings.appearanceImage);
+                Assert.Equal(Color.Black, settings.appearanceColourHighlight);
+                Find<Button>(f, "Save").PerformClick();
+            });
+        }
+
+        [Fact(Skip = "in progress")]
+        public void ImageDialogWithoutAPictureFallsBackToColour()
+        {
+            File.WriteAllText(Path.Combine(folder, "note.png"), "not a picture");
+            Show(f =>
+            {
+                Answer("Open", dialog => Button(dialog, "Cancel").PerformClick());
+                Find<RadioButton>(f, "appearanceImage").PerformClick();
+                Assert.True(Find<RadioButton>(f, "appearanceColour").Checked);
+                Assert.True(settings.appearanceUseColour);
+                PickFile(Path.Combine(folder, "note.png"));
+                Find<RadioButton>(f, "appearanceImage").PerformClick();
+                Assert.True(Find<RadioButton>(f, "appearanceColour").Checked);
+                Assert.Equal(String.Empty, settings.appearanceImage);
+                Find<Button>(f, "Cancel").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void AutoSaveBoxStoresAndEnablesThePath()
+        {
+            Show(f =>
+            {
+                Find<CheckBox>(f, "advancedSave").Checked = true;
+                Assert.True(settings.imageAutoSave);
+                Assert.True(Find<Button>(f, "advancedSavePath").Enabled);
+                Find<Button>(f, "Save").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void SaveFolderIsAskedForAndKeptWhenCancelled()
+        {
+            String chosen = Directory.CreateDirectory(Path.Combine(folder, "images")).FullName;
+            settings.imageAutoSave = true;
+            settings.imageSaveTo = folder;
+            Show(f =>
+            {
+                Answer("Browse For Folder", dialog => Button(dialog, "Cancel").PerformClick());
+                Find<Button>(f, "advancedSavePath").PerformClick();
+                Assert.Equal(folder, settings.imageSaveTo);
+                Answer("Browse For Folder", dialog =>
+                {
+                    TreeView tree = Children<TreeView>(dialog)[0];
+                    tree.SelectedNode.Expand();
+                    foreach (TreeNode node in tree.SelectedNode.Nodes)
+                    {
+                        if (node.Text == "images")
+                        {
+                            tree.SelectedNode = node;
+                        }
+                    }
+                    Button(dialog, "OK").PerformClick();
+                });
+                Find<Button>(f, "advancedSavePath").PerformClick();
+                Assert.Equal(chosen, settings.imageSaveTo);
+                Assert.Equal(chosen, Find<Button>(f, "advancedSavePath").Text);
+                Find<Button>(f, "Save").PerformClick();
+            });
+        }
+
+        [Fact(Skip = "in progress")]
+        public void SaveWritesEveryChange()
+        {
+            Show(f =>
+            {
+                Find<NumericUpDown>(f, "optionsLimit").Value = 30;
+                Find<CheckBox>(f, "advancedSave").Checked = true;
+                PickColour(Color.FromArgb(0, 0, 255));
+                Find<Button>(f, "appearanceView").PerformClick();
+                Find<Button>(f, "Save").PerformClick();
+            });
+            settings.ItemsMax = 1;
+            settings.imageAutoSave = false;
+            settings.appearanceColour = Color.Red;
+            settings.Reload();
+            Assert.Equal(30, settings.ItemsMax);
+            Assert.True(settings.imageAutoSave);
+            Assert.Equal(Color.FromArgb(0, 0, 255), settings.appearanceColour);
+            Assert.Equal(Color.White, settings.appearanceColourHighlight);
+        }
+
+        [Fact]
+        public void CancelUndoesEveryChange()
+        {
+            formOption form = Show(f =>
+            {
+                Find<NumericUpDown>(f, "optionsLimit").Value = 30;
+                Find<CheckBox>(f, "advancedSave").Checked = true;
+                PickColour(Color.FromArgb(0, 0, 255));
+                Find<Button>(f, "appearanceView").PerformClick();
+                Find<Button>(f, "Cancel").PerformClick();
+            });
+            Assert.False(form.itemlimitchanged);
+            Assert.Equal(10, settings.ItemsMax);
+            Assert.False(settings.imageAutoSave);
+            Assert.Equal(Color.White, settings.appearanceColour);
+            Assert.Equal(Color.Black, settings.appearanceColourHighlight);
+        }
+    }
+}

@@ -48,8 +48,8 @@ namespace Clippy
 
         #region appearance functions
         /// <summary>
-        /// Acts by sender alone, not by Checked. With no stored image and no file chosen, it falls
-        /// back to the colour option.
+        /// The image option acts only while checked, so unchecking it asks for no file. With no
+        /// stored image and no file chosen, it falls back to the colour option.
         /// </summary>
         private void appearanceCheckChanged(object sender, EventArgs e)
         {
@@ -60,7 +60,7 @@ namespace Clippy
                 appearanceView.BackColor = Properties.Settings.Default.appearanceColour;
                 Properties.Settings.Default.appearanceUseColour = true;
             }
-            else
+            else if (appearanceImage.Checked)
             {
                 if (Properties.Settings.Default.appearanceImage != String.Empty)
                 {

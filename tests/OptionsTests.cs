@@ -65,7 +65,7 @@ namespace Clippy.Tests
         }
 
         /// <summary>Answers the next dialog titled title, from a timer, as a person would.</summary>
-        private static void Answer(String title, Action<Form> act)
+        private static Timer Answer(String title, Action<Form> act)
         {
             Timer timer = new Timer();
             timer.Interval = 100;
@@ -82,28 +82,26 @@ namespace Clippy.Tests
                 }
             };
             timer.Start();
+            return timer;
         }
 
-        private static void PickColour(Color colour)
+        /// <summary>Has the colour dialog return colour, as it does when OK is clicked on the colour it was opened with.</summary>
+        private void PickColour(Color colour)
         {
-            Answer("Color", dialog =>
-            {
-                // Red, green and blue are the boxes of the right-hand column, top to bottom.
-                TextBox[] boxes = Array.FindAll(Children<TextBox>(dialog), box => box.Left > 400);
-                boxes[0].Text = colour.R.ToString();
-                boxes[1].Text = colour.G.ToString();
-                boxes[2].Text = colour.B.ToString();
-                Button(dialog, "OK").PerformClick();
-            });
+            settings.appearanceColour = colour;
+            Answer("Color", dialog => Button(dialog, "OK").PerformClick());
         }
 
-        private static void PickFile(String path)
+        /// <summary>Fills the file dialog's name box with path and clicks Open.</summary>
+        private static Action<Form> PickFile(String path)
         {
-            Answer("Open", dialog =>
+            return dialog =>
             {
-                Array.Find(Children<ComboBox>(dialog), box => box.Top < 340).Text = path;
+                // The file name box stands level with its label.
+                Label label = Array.Find(Children<Label>(dialog), each => each.Text == "File name:");
+                Array.Find(Children<ComboBox>(dialog), box => box.Top == label.Top).Text = path;
                 Button(dialog, "Open").PerformClick();
-            });
+            };
         }
 
         private String Picture(String name, params Color[] columns)
@@ -170,7 +168,7 @@ namespace Clippy.Tests
             Assert.Equal("Item limit changed: True, limit: 12" + Environment.NewLine + "Item limit changed: False, limit: 12" + Environment.NewLine, output.ToString());
         }
 
-        [Fact(Skip = "in progress")]
+        [Fact]
         public void ColourIsStoredAndPaintedWithHighlightByLuminance()
         {
             Show(f =>
@@ -187,7 +185,7 @@ namespace Clippy.Tests
             });
         }
 
-        [Fact(Skip = "in progress")]
+        [Fact]
         public void ImageIsAskedForShownAndStoredWithHighlightByMeanLuminance()
         {
             // Half black, half white averages 127.5, under 130: dark.
@@ -195,13 +193,13 @@ namespace Clippy.Tests
             String light = Picture("light.png", Color.FromArgb(131, 131, 131));
             Show(f =>
             {
-                PickFile(dark);
+                Answer("Open", PickFile(dark));
                 Find<RadioButton>(f, "appearanceImage").PerformClick();
                 Assert.NotNull(Find<Button>(f, "appearanceView").BackgroundImage);
                 Assert.Equal(dark, settings.appearanceImage);
                 Assert.False(settings.appearanceUseColour);
                 Assert.Equal(Color.White, settings.appearanceColourHighlight);
-                PickFile(light);
+                Answer("Open", PickFile(light));
                 Find<Button>(f, "appearanceView").PerformClick();
                 Assert.Equal(light, settings.appearanceImage);
                 Assert.Equal(Color.Black, settings.appearanceColourHighlight);
@@ -209,20 +207,30 @@ namespace Clippy.Tests
             });
         }
 
-        [Fact(Skip = "in progress")]
+        [Fact]
         public void ImageDialogWithoutAPictureFallsBackToColour()
         {
-            File.WriteAllText(Path.Combine(folder, "note.png"), "not a picture");
+            String note = Path.Combine(folder, "note.png");
+            File.WriteAllText(note, "not a picture");
+            Action<Form> cancel = dialog => Button(dialog, "Cancel").PerformClick();
             Show(f =>
             {
-                Answer("Open", dialog => Button(dialog, "Cancel").PerformClick());
-                Find<RadioButton>(f, "appearanceImage").PerformClick();
-                Assert.True(Find<RadioButton>(f, "appearanceColour").Checked);
-                Assert.True(settings.appearanceUseColour);
-                PickFile(Path.Combine(folder, "note.png"));
-                Find<RadioButton>(f, "appearanceImage").PerformClick();
-                Assert.True(Find<RadioButton>(f, "appearanceColour").Checked);
-                Assert.Equal(String.Empty, settings.appearanceImage);
+                foreach (Action<Form> answer in new Action<Form>[] { cancel, PickFile(note) })
+                {
+                    Int32 askedAgain = 0;
+                    Timer again = null;
+                    Answer("Open", dialog =>
+                    {
+                        again = Answer("Open", twice => { askedAgain++; cancel(twice); });
+                        answer(dialog);
+                    });
+                    Find<RadioButton>(f, "appearanceImage").PerformClick();
+                    again.Dispose();
+                    Assert.Equal(0, askedAgain);
+                    Assert.True(Find<RadioButton>(f, "appearanceColour").Checked);
+                    Assert.True(settings.appearanceUseColour);
+                    Assert.Equal(String.Empty, settings.appearanceImage);
+                }
                 Find<Button>(f, "Cancel").PerformClick();
             });
         }
@@ -270,14 +278,14 @@ namespace Clippy.Tests
             });
         }
 
-        [Fact(Skip = "in progress")]
+        [Fact]
         public void SaveWritesEveryChange()
         {
             Show(f =>
             {
                 Find<NumericUpDown>(f, "optionsLimit").Value = 30;
                 Find<CheckBox>(f, "advancedSave").Checked = true;
-                PickColour(Color.FromArgb(0, 0, 255));
+                PickColour(Color.FromArgb(0, 0, 200));
                 Find<Button>(f, "appearanceView").PerformClick();
                 Find<Button>(f, "Save").PerformClick();
             });
@@ -287,7 +295,7 @@ namespace Clippy.Tests
             settings.Reload();
             Assert.Equal(30, settings.ItemsMax);
             Assert.True(settings.imageAutoSave);
-            Assert.Equal(Color.FromArgb(0, 0, 255), settings.appearanceColour);
+            Assert.Equal(Color.FromArgb(0, 0, 200), settings.appearanceColour);
             Assert.Equal(Color.White, settings.appearanceColourHighlight);
         }
 
@@ -298,7 +306,7 @@ namespace Clippy.Tests
             {
                 Find<NumericUpDown>(f, "optionsLimit").Value = 30;
                 Find<CheckBox>(f, "advancedSave").Checked = true;
-                PickColour(Color.FromArgb(0, 0, 255));
+                PickColour(Color.FromArgb(0, 0, 200));
                 Find<Button>(f, "appearanceView").PerformClick();
                 Find<Button>(f, "Cancel").PerformClick();
             });

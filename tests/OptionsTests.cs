@@ -1,7 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -48,15 +48,7 @@ namespace Clippy.Tests
 
         private static T[] Children<T>(Form dialog) where T : Control
         {
-            List<T> found = new List<T>();
-            foreach (Control control in dialog.Controls)
-            {
-                if (control is T)
-                {
-                    found.Add((T)control);
-                }
-            }
-            return found.ToArray();
+            return dialog.Controls.OfType<T>().ToArray();
         }
 
         private static Button Button(Form dialog, String text)
@@ -173,12 +165,13 @@ namespace Clippy.Tests
         {
             Show(f =>
             {
-                PickColour(Color.FromArgb(149, 149, 149));
+                // Luminance 148.6, just under 150; then 150.45, just over.
+                PickColour(Color.FromArgb(0, 250, 10));
                 Find<Button>(f, "appearanceView").PerformClick();
-                Assert.Equal(Color.FromArgb(149, 149, 149), settings.appearanceColour);
+                Assert.Equal(Color.FromArgb(0, 250, 10), settings.appearanceColour);
                 Assert.Equal(settings.appearanceColour, Find<Button>(f, "appearanceView").BackColor);
                 Assert.Equal(Color.White, settings.appearanceColourHighlight);
-                PickColour(Color.FromArgb(151, 151, 151));
+                PickColour(Color.FromArgb(0, 255, 0));
                 Find<Button>(f, "appearanceView").PerformClick();
                 Assert.Equal(Color.Black, settings.appearanceColourHighlight);
                 Find<Button>(f, "Save").PerformClick();
@@ -188,9 +181,9 @@ namespace Clippy.Tests
         [Fact]
         public void ImageIsAskedForShownAndStoredWithHighlightByMeanLuminance()
         {
-            // Half black, half white averages 127.5, under 130: dark.
-            String dark = Picture("dark.png", Color.Black, Color.White);
-            String light = Picture("light.png", Color.FromArgb(131, 131, 131));
+            // Luminances 150.45 and 109.15 average 129.8, just under 130: dark. 130.98 is light.
+            String dark = Picture("dark.png", Color.FromArgb(0, 255, 0), Color.FromArgb(0, 185, 0));
+            String light = Picture("light.png", Color.FromArgb(0, 222, 0));
             Show(f =>
             {
                 Answer("Open", PickFile(dark));
@@ -243,6 +236,9 @@ namespace Clippy.Tests
                 Find<CheckBox>(f, "advancedSave").Checked = true;
                 Assert.True(settings.imageAutoSave);
                 Assert.True(Find<Button>(f, "advancedSavePath").Enabled);
+                Find<CheckBox>(f, "advancedSave").Checked = false;
+                Assert.False(settings.imageAutoSave);
+                Assert.False(Find<Button>(f, "advancedSavePath").Enabled);
                 Find<Button>(f, "Save").PerformClick();
             });
         }

@@ -274,15 +274,21 @@ namespace Clippy.Tests
             });
         }
 
+        /// <summary>The changes that Save must write and Cancel must undo.</summary>
+        private void ChangeLimitAutoSaveAndColour(formOption f)
+        {
+            Find<NumericUpDown>(f, "optionsLimit").Value = 30;
+            Find<CheckBox>(f, "advancedSave").Checked = true;
+            PickColour(Color.FromArgb(0, 0, 200));
+            Find<Button>(f, "appearanceView").PerformClick();
+        }
+
         [Fact]
         public void SaveWritesEveryChange()
         {
             Show(f =>
             {
-                Find<NumericUpDown>(f, "optionsLimit").Value = 30;
-                Find<CheckBox>(f, "advancedSave").Checked = true;
-                PickColour(Color.FromArgb(0, 0, 200));
-                Find<Button>(f, "appearanceView").PerformClick();
+                ChangeLimitAutoSaveAndColour(f);
                 Find<Button>(f, "Save").PerformClick();
             });
             settings.ItemsMax = 1;
@@ -300,10 +306,7 @@ namespace Clippy.Tests
         {
             formOption form = Show(f =>
             {
-                Find<NumericUpDown>(f, "optionsLimit").Value = 30;
-                Find<CheckBox>(f, "advancedSave").Checked = true;
-                PickColour(Color.FromArgb(0, 0, 200));
-                Find<Button>(f, "appearanceView").PerformClick();
+                ChangeLimitAutoSaveAndColour(f);
                 Find<Button>(f, "Cancel").PerformClick();
             });
             Assert.False(form.itemlimitchanged);

@@ -238,6 +238,7 @@ namespace Clippy
             this.MinimizeBox = false;
             this.Name = "formOption";
             this.Text = "Options";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.formOption_FormClosing);
             this.Load += new System.EventHandler(this.formOption_Load);
             this.appearanceFrame.ResumeLayout(false);
             this.appearanceFrame.PerformLayout();

@@ -49,7 +49,7 @@ namespace Clippy
         #region appearance functions
         /// <summary>
         /// The image option acts only while checked, so unchecking it asks for no file. With no
-        /// stored image and no file chosen, it falls back to the colour option.
+        /// stored image file found and no file chosen, it falls back to the colour option.
         /// </summary>
         private void appearanceCheckChanged(object sender, EventArgs e)
         {
@@ -62,7 +62,7 @@ namespace Clippy
             }
             else if (appearanceImage.Checked)
             {
-                if (Properties.Settings.Default.appearanceImage != String.Empty)
+                if (System.IO.File.Exists(Properties.Settings.Default.appearanceImage))
                 {
                     appearanceView.BackgroundImage = Image.FromFile(Properties.Settings.Default.appearanceImage);
                 }
@@ -76,7 +76,7 @@ namespace Clippy
                     }
                     else
                     {
-                        if (Properties.Settings.Default.appearanceImage == String.Empty) 
+                        if (!System.IO.File.Exists(Properties.Settings.Default.appearanceImage)) 
                         {
                             appearanceColour.Checked = true;
                         }
@@ -119,7 +119,7 @@ namespace Clippy
             {
                 // OpenImage runs first, so the dialog always opens; colour is restored only if
                 // nothing was chosen and no earlier image exists.
-                if (!OpenImage() && Properties.Settings.Default.appearanceImage == String.Empty)
+                if (!OpenImage() && !System.IO.File.Exists(Properties.Settings.Default.appearanceImage))
                 {
                     appearanceColour.Checked = true;
                     return;
@@ -146,7 +146,7 @@ namespace Clippy
 
                         // IsLight is true when mean luminance is under 130, so a dark picture gets
                         // a white highlight.
-                        if (IsLight(Image.FromFile(Properties.Settings.Default.appearanceImage)))
+                        if (IsLight(appearanceView.BackgroundImage))
                         {
                             Properties.Settings.Default.appearanceColourHighlight = Color.White;
                         }
@@ -224,6 +224,15 @@ namespace Clippy
             }
 
             this.Close();
+        }
+
+        private void formOption_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Closed by any way but Save, such as the title bar's close button: undo as Cancel does.
+            if (this.DialogResult != DialogResult.OK)
+            {
+                Properties.Settings.Default.Reload();
+            }
         }
 
     }

@@ -224,6 +224,11 @@ namespace Clippy.Tests
                     Assert.True(settings.appearanceUseColour);
                     Assert.Equal(String.Empty, settings.appearanceImage);
                 }
+                // A stored image that is gone is asked for as if none were stored.
+                settings.appearanceImage = Path.Combine(folder, "gone.png");
+                Answer("Open", cancel);
+                Find<RadioButton>(f, "appearanceImage").PerformClick();
+                Assert.True(Find<RadioButton>(f, "appearanceColour").Checked);
                 Find<Button>(f, "Cancel").PerformClick();
             });
         }
@@ -302,18 +307,22 @@ namespace Clippy.Tests
         }
 
         [Fact]
-        public void CancelUndoesEveryChange()
+        public void CancelOrClosingUndoesEveryChange()
         {
-            formOption form = Show(f =>
+            // By the Cancel button, then by the window's close button.
+            foreach (Action<formOption> close in new Action<formOption>[] { f => Find<Button>(f, "Cancel").PerformClick(), f => f.Close() })
             {
-                ChangeLimitAutoSaveAndColour(f);
-                Find<Button>(f, "Cancel").PerformClick();
-            });
-            Assert.False(form.itemlimitchanged);
-            Assert.Equal(10, settings.ItemsMax);
-            Assert.False(settings.imageAutoSave);
-            Assert.Equal(Color.White, settings.appearanceColour);
-            Assert.Equal(Color.Black, settings.appearanceColourHighlight);
+                formOption form = Show(f =>
+                {
+                    ChangeLimitAutoSaveAndColour(f);
+                    close(f);
+                });
+                Assert.False(form.itemlimitchanged);
+                Assert.Equal(10, settings.ItemsMax);
+                Assert.False(settings.imageAutoSave);
+                Assert.Equal(Color.White, settings.appearanceColour);
+                Assert.Equal(Color.Black, settings.appearanceColourHighlight);
+            }
         }
     }
 }

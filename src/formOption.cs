@@ -144,9 +144,9 @@ namespace Clippy
                         appearanceView.BackgroundImage = Image.FromFile(dialog.FileName);
                         Properties.Settings.Default.appearanceImage = dialog.FileName;
 
-                        // IsLight is true when mean luminance is under 130, so a dark picture gets
+                        // IsDark is true when mean luminance is under 130, so a dark picture gets
                         // a white highlight.
-                        if (IsLight(appearanceView.BackgroundImage))
+                        if (IsDark(appearanceView.BackgroundImage))
                         {
                             Properties.Settings.Default.appearanceColourHighlight = Color.White;
                         }
@@ -169,7 +169,7 @@ namespace Clippy
         /// Mean luminance over every pixel. The image must be a Bitmap. A uniform (200,200,200)
         /// image averages 200, giving false.
         /// </summary>
-        private Boolean IsLight(Image img)
+        private Boolean IsDark(Image img)
         {
             Double lumin = 0;
             for (Int32 x = 0; x < img.Width; x++)

@@ -205,7 +205,7 @@ namespace Clippy
             this.Save.TabIndex = 6;
             this.Save.Text = "Save";
             this.Save.UseVisualStyleBackColor = true;
-            this.Save.Click += new System.EventHandler(this.button2_Click);
+            this.Save.Click += new System.EventHandler(this.SaveOrCancel_Click);
             // 
             // Cancel
             // 
@@ -216,7 +216,7 @@ namespace Clippy
             this.Cancel.TabIndex = 7;
             this.Cancel.Text = "Cancel";
             this.Cancel.UseVisualStyleBackColor = true;
-            this.Cancel.Click += new System.EventHandler(this.button2_Click);
+            this.Cancel.Click += new System.EventHandler(this.SaveOrCancel_Click);
             // 
             // formOption
             // 

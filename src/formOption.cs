@@ -206,7 +206,7 @@ namespace Clippy
             }            
         }
         #endregion
-        private void button2_Click(object sender, EventArgs e)
+        private void SaveOrCancel_Click(object sender, EventArgs e)
         {
             // Save and Cancel share this handler. Cancel's Reload discards every change written
             // live since the save in Load.

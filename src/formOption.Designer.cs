@@ -25,20 +25,20 @@ namespace Clippy
             this.appearanceImage = new System.Windows.Forms.RadioButton();
             this.appearanceColour = new System.Windows.Forms.RadioButton();
             this.optionsTitle = new System.Windows.Forms.Label();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.optionsFrame = new System.Windows.Forms.Panel();
             this.label1 = new System.Windows.Forms.Label();
             this.optionsLimit = new System.Windows.Forms.NumericUpDown();
             this.optionsTitle2 = new System.Windows.Forms.Label();
             this.advancedTitle = new System.Windows.Forms.Label();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.advancedFrame = new System.Windows.Forms.Panel();
             this.advancedSavePath = new System.Windows.Forms.Button();
             this.advancedSave = new System.Windows.Forms.CheckBox();
             this.Save = new System.Windows.Forms.Button();
             this.Cancel = new System.Windows.Forms.Button();
             this.appearanceFrame.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.optionsFrame.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.optionsLimit)).BeginInit();
-            this.panel2.SuspendLayout();
+            this.advancedFrame.SuspendLayout();
             this.SuspendLayout();
             // 
             // appearanceTitle
@@ -116,15 +116,15 @@ namespace Clippy
             this.optionsTitle.TabIndex = 2;
             this.optionsTitle.Text = "Options";
             // 
-            // panel1
+            // optionsFrame
             // 
-            this.panel1.Controls.Add(this.label1);
-            this.panel1.Controls.Add(this.optionsLimit);
-            this.panel1.Controls.Add(this.optionsTitle2);
-            this.panel1.Location = new System.Drawing.Point(16, 31);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(256, 41);
-            this.panel1.TabIndex = 3;
+            this.optionsFrame.Controls.Add(this.label1);
+            this.optionsFrame.Controls.Add(this.optionsLimit);
+            this.optionsFrame.Controls.Add(this.optionsTitle2);
+            this.optionsFrame.Location = new System.Drawing.Point(16, 31);
+            this.optionsFrame.Name = "optionsFrame";
+            this.optionsFrame.Size = new System.Drawing.Size(256, 41);
+            this.optionsFrame.TabIndex = 3;
             // 
             // label1
             // 
@@ -163,14 +163,14 @@ namespace Clippy
             this.advancedTitle.TabIndex = 4;
             this.advancedTitle.Text = "Advanced";
             // 
-            // panel2
+            // advancedFrame
             // 
-            this.panel2.Controls.Add(this.advancedSavePath);
-            this.panel2.Controls.Add(this.advancedSave);
-            this.panel2.Location = new System.Drawing.Point(16, 178);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(256, 47);
-            this.panel2.TabIndex = 5;
+            this.advancedFrame.Controls.Add(this.advancedSavePath);
+            this.advancedFrame.Controls.Add(this.advancedSave);
+            this.advancedFrame.Location = new System.Drawing.Point(16, 178);
+            this.advancedFrame.Name = "advancedFrame";
+            this.advancedFrame.Size = new System.Drawing.Size(256, 47);
+            this.advancedFrame.TabIndex = 5;
             // 
             // advancedSavePath
             // 
@@ -225,9 +225,9 @@ namespace Clippy
             this.ClientSize = new System.Drawing.Size(284, 266);
             this.Controls.Add(this.Cancel);
             this.Controls.Add(this.Save);
-            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.advancedFrame);
             this.Controls.Add(this.advancedTitle);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.optionsFrame);
             this.Controls.Add(this.optionsTitle);
             this.Controls.Add(this.appearanceFrame);
             this.Controls.Add(this.appearanceTitle);
@@ -242,11 +242,11 @@ namespace Clippy
             this.Load += new System.EventHandler(this.formOption_Load);
             this.appearanceFrame.ResumeLayout(false);
             this.appearanceFrame.PerformLayout();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
+            this.optionsFrame.ResumeLayout(false);
+            this.optionsFrame.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.optionsLimit)).EndInit();
-            this.panel2.ResumeLayout(false);
-            this.panel2.PerformLayout();
+            this.advancedFrame.ResumeLayout(false);
+            this.advancedFrame.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -261,11 +261,11 @@ namespace Clippy
         private System.Windows.Forms.RadioButton appearanceImage;
         private System.Windows.Forms.RadioButton appearanceColour;
         private System.Windows.Forms.Label optionsTitle;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel optionsFrame;
         private System.Windows.Forms.NumericUpDown optionsLimit;
         private System.Windows.Forms.Label optionsTitle2;
         private System.Windows.Forms.Label advancedTitle;
-        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel advancedFrame;
         private System.Windows.Forms.Button advancedSavePath;
         private System.Windows.Forms.CheckBox advancedSave;
         private System.Windows.Forms.Button Save;
